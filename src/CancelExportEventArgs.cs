@@ -1,0 +1,29 @@
+using System;
+
+namespace PrinoVex.UIFramework
+{
+    /// <summary>
+    /// Event data that a handler sets to tell the running export whether to stop.
+    /// </summary>
+    public class CancelExportEventArgs : EventArgs
+    {
+        //Summary:
+        //    Gets or set a value indicating whether export should be canceled.
+        //
+        //Returns:
+        //    true if export should be stopped; otherwise, false.
+        public bool m_bStopExport;
+
+        //Summary:
+        //    Initializes a new instance of the CancelExportEventArgs class.
+        /// <summary>
+        /// Initializes a new instance of the CancelExportEventArgs class.
+        /// </summary>
+        public CancelExportEventArgs()
+        {
+            // The default is true, so a handler that leaves the field unchanged stops the export.
+            // To let it continue, the handler must set it to false.
+            m_bStopExport = true;
+        }
+    }
+}
