@@ -1,0 +1,38 @@
+using System.Drawing;
+using PrinoVex.UIFramework;
+using Xunit;
+
+namespace PrinoVex.UIFramework.Tests
+{
+    public class CustomDashedPanelTests
+    {
+        [Fact]
+        public void DrawsDashesOfBorderColorOnTopAndBottomLinesOnly()
+        {
+            CustomDashedPanel panel = new CustomDashedPanel { BackColor = Color.White, Size = new Size(200, 50) };
+            panel.BorderColor = Color.Red;
+            Bitmap bitmap = new Bitmap(200, 50);
+            panel.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 50));
+
+            for (int y = 0; y < 50; y++)
+            {
+                int red = 0;
+                for (int x = 0; x < 200; x++)
+                {
+                    if (bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb())
+                    {
+                        red++;
+                    }
+                }
+                if (y == 1 || y == 49)
+                {
+                    Assert.InRange(red, 50, 150);
+                }
+                else
+                {
+                    Assert.Equal(0, red);
+                }
+            }
+        }
+    }
+}
