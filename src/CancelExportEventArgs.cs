@@ -21,9 +21,8 @@ namespace PrinoVex.UIFramework
         /// </summary>
         public CancelExportEventArgs()
         {
-            // The default is true, so a handler that leaves the field unchanged stops the export.
-            // To let it continue, the handler must set it to false.
-            m_bStopExport = true;
+            // The default is false, so the export goes on unless a handler sets the field to true.
+            m_bStopExport = false;
         }
     }
 }
