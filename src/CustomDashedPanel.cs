@@ -6,12 +6,12 @@ namespace PrinoVex.UIFramework
     public class CustomDashedPanel : Panel
     {
         /// <summary>
-        /// The color is static, so it is shared by every instance of this panel. Setting
-        /// BorderColor on one panel changes the color that all of them use.
+        /// Each panel has its own border color, so setting BorderColor on one panel leaves the
+        /// others as they are.
         /// </summary>
         static readonly float penWidth = 1.0f;
-        static Color _borderColor = Color.Black;
-        Pen pen = new Pen(_borderColor, penWidth);
+        Color _borderColor = Color.Black;
+        Pen pen = new Pen(Color.Black, penWidth);
 
         // Default border color
         [System.ComponentModel.Browsable(true)]
@@ -23,6 +23,7 @@ namespace PrinoVex.UIFramework
                 _borderColor = value;
                 // A new pen is built because a pen's color is fixed when it is created. The dash
                 // settings are applied again on each paint, so the new pen also gets them.
+                pen.Dispose();
                 pen = new Pen(_borderColor, penWidth);
                 Invalidate();
             }
@@ -33,6 +34,14 @@ namespace PrinoVex.UIFramework
         public CustomDashedPanel()
         {
             _borderColor = BorderColor;
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                pen.Dispose();
+            }
+            base.Dispose(disposing);
         }
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -445,8 +445,8 @@ namespace PrinoVex.UIFramework
                 if (value.Length > 40)
                 {
                     // A 45-character value shows characters 0–38, a newline, then characters
-                    // 40–44; the character at index 39 is not shown.
-                    this.helpText.Text = value.Substring(0, 0x27) + Environment.NewLine + value.Substring(40);
+                    // 39–44.
+                    this.helpText.Text = value.Substring(0, 0x27) + Environment.NewLine + value.Substring(0x27);
                 }
                 else
                 {
@@ -465,7 +465,7 @@ namespace PrinoVex.UIFramework
             {
                 if (value.Length > 40)
                 {
-                    this.firstLinkText.Text = value.Substring(0, 0x27) + Environment.NewLine + value.Substring(40);
+                    this.firstLinkText.Text = value.Substring(0, 0x27) + Environment.NewLine + value.Substring(0x27);
                 }
                 else
                 {

@@ -7,11 +7,11 @@ namespace PrinoVex.UIFramework
     {
         static readonly float penWidth = 1.0f;
         /// <summary>
-        /// The color is static and shared by all instances, so changing BorderColor on one panel
-        /// affects every one of them.
+        /// Each panel has its own border color, so changing BorderColor on one panel leaves the
+        /// others as they are.
         /// </summary>
-        static Color _borderColor = Color.Black;
-        Pen pen = new Pen(_borderColor, penWidth);
+        Color _borderColor = Color.Black;
+        Pen pen = new Pen(Color.Black, penWidth);
 
         // Default border color
         [System.ComponentModel.Browsable(true)]
@@ -21,6 +21,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 _borderColor = value;
+                pen.Dispose();
                 pen = new Pen(_borderColor, penWidth);
                 Invalidate();
             }
@@ -31,6 +32,14 @@ namespace PrinoVex.UIFramework
         public TopDottedLinePanel()
         {
             _borderColor = BorderColor;
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                pen.Dispose();
+            }
+            base.Dispose(disposing);
         }
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using PrinoVex.UIFramework;
 using Xunit;
 
@@ -33,6 +34,23 @@ namespace PrinoVex.UIFramework.Tests
                     Assert.Equal(0, red);
                 }
             }
+        }
+
+        [Fact]
+        public void EachPanelKeepsAndDrawsItsOwnBorderColor()
+        {
+            CustomDashedPanel dashed = new CustomDashedPanel { BackColor = Color.White, Size = new Size(200, 50), BorderColor = Color.Red };
+            TopDottedLinePanel dotted = new TopDottedLinePanel { BackColor = Color.White, Size = new Size(200, 50), BorderColor = Color.Red };
+            new CustomDashedPanel().BorderColor = Color.Blue;
+            new TopDottedLinePanel().BorderColor = Color.Blue;
+
+            Assert.Equal(Color.Red, dashed.BorderColor);
+            Assert.Equal(Color.Red, dotted.BorderColor);
+            Bitmap bitmap = new Bitmap(200, 50);
+            dashed.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 50));
+            Assert.Contains(Enumerable.Range(0, 200), x => bitmap.GetPixel(x, 1).ToArgb() == Color.Red.ToArgb());
+            dotted.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 50));
+            Assert.Contains(Enumerable.Range(0, 200), x => bitmap.GetPixel(x, 0).ToArgb() == Color.Red.ToArgb());
         }
     }
 }
