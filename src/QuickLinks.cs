@@ -215,7 +215,7 @@ namespace PrinoVex.UIFramework
             this.linkLabelKnowledgeBase.TabIndex = 9;
             this.linkLabelKnowledgeBase.TabStop = true;
             this.linkLabelKnowledgeBase.Text = "Knowledge Base";
-            this.linkLabelKnowledgeBase.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabelKnowledgeBase.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelKnowledgeBase_LinkClicked);
             this.linkPanel.BackColor = Color.Transparent;
             this.linkPanel.Location = new Point(0, 0);
             this.linkPanel.Margin = new Padding(0);
@@ -242,7 +242,7 @@ namespace PrinoVex.UIFramework
             base.PerformLayout();
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelKnowledgeBase_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The address comes from the "KnowledgeBase" setting at each click, so changing the
             // setting takes effect without rebuilding the control.
