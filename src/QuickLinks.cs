@@ -89,8 +89,7 @@ namespace PrinoVex.UIFramework
         {
             if (this.productLinkHandler != null)
             {
-                LinkEventArgs args = new LinkEventArgs(e);
-                this.productLinkHandler(this, args);
+                this.productLinkHandler(this, new LinkEventArgs(e));
             }
         }
 
@@ -98,8 +97,7 @@ namespace PrinoVex.UIFramework
         {
             if (this.helpHandler != null)
             {
-                LinkEventArgs args = new LinkEventArgs(e);
-                this.helpHandler(this, args);
+                this.helpHandler(this, new LinkEventArgs(e));
             }
         }
 
