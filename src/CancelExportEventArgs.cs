@@ -14,8 +14,6 @@ namespace PrinoVex.UIFramework
         //    true if export should be stopped; otherwise, false.
         public bool m_bStopExport;
 
-        //Summary:
-        //    Initializes a new instance of the CancelExportEventArgs class.
         /// <summary>
         /// Initializes a new instance of the CancelExportEventArgs class.
         /// </summary>
