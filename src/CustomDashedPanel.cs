@@ -33,7 +33,6 @@ namespace PrinoVex.UIFramework
         //Constructor
         public CustomDashedPanel()
         {
-            _borderColor = BorderColor;
         }
         protected override void Dispose(bool disposing)
         {

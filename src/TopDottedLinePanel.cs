@@ -31,7 +31,6 @@ namespace PrinoVex.UIFramework
         //Constructor
         public TopDottedLinePanel()
         {
-            _borderColor = BorderColor;
         }
         protected override void Dispose(bool disposing)
         {
